@@ -23,7 +23,7 @@ namespace UnityEngine
 			GameObject copy = new GameObject(source.name + "(Clone)");
 			foreach (Component component in source.components) {
 				if (!(component is Transform)) {
-					copy.Add((Component)Activator.CreateInstance(component.GetType()));
+					copy.AddComponent(component.GetType());
 				}
 			}
 			return copy;
@@ -79,9 +79,14 @@ namespace UnityEngine
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public T AddComponent<T>() where T : Component, new()
+		public T AddComponent<T>() where T : Component
 		{
-			T component = new T();
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type componentType)
+		{
+			Component component = (Component)Activator.CreateInstance(componentType);
 			Add(component);
 			return component;
 		}
