@@ -162,7 +162,7 @@ public class Host
 
 	// The active scene object of that name, else a field of the component; a Transform stands for
 	// its object.
-	private object Thing(string name)
+	public object Thing(string name)
 	{
 		object value = (object)GameObject.Find(name) ?? Field(name);
 		return value is Transform transform ? transform.gameObject : value;
@@ -179,11 +179,13 @@ public class Host
 			return name + ": " + Show(value);
 		}
 		string text = name + ": active " + g.activeInHierarchy + ", position " + Show(g.transform.position) + ", scale " + Show(g.transform.localScale) + ", rotation " + Show(g.transform.localEulerAngles);
-		if (g.GetComponent<Text>() != null) {
-			text += ", text \"" + g.GetComponent<Text>().text + "\" " + (g.GetComponent<Text>().enabled ? "shown" : "hidden");
+		Text label = g.GetComponent<Text>();
+		if (label != null) {
+			text += ", text \"" + label.text + "\" " + (label.enabled ? "shown" : "hidden");
 		}
-		if (g.GetComponent<Image>() != null) {
-			text += ", image " + (g.GetComponent<Image>().enabled ? "shown" : "hidden");
+		Image image = g.GetComponent<Image>();
+		if (image != null) {
+			text += ", image " + (image.enabled ? "shown" : "hidden");
 		}
 		if (g.animation != null) {
 			text += ", animation " + (g.animation.playing ?? "stopped");

@@ -48,10 +48,10 @@ public class Player : IDisposable
 		return (T)host.Field(name);
 	}
 
-	// A field's object, active or not, else the active scene object of that name.
+	// The active scene object of that name, else a field's object, active or not.
 	public GameObject Object(string name)
 	{
-		return host.Field(name) as GameObject ?? (host.Field(name) as Transform)?.gameObject ?? GameObject.Find(name);
+		return (GameObject)host.Thing(name);
 	}
 
 	public string Text(string name)
