@@ -145,6 +145,9 @@ public class Host
 		case "type":
 			((InputField)Field("_userText")).text = rest ?? string.Empty;
 			break;
+		case "toggle":
+			((Toggle)Field("canMoveToggle")).isOn = rest == "on";
+			break;
 		case "print":
 			Console.WriteLine(Describe(rest));
 			break;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 [Collection("Player")]
@@ -40,9 +39,7 @@ public class TestAjaDehTests : IDisposable
 	[InlineData(true, 100, 100)]
 	public void NoDragWithTheToggleOffOrAPressBesideThePlane(bool toggle, int x, int y)
 	{
-		player.Start(typeof(TestAjaDeh));
-		player.Field<Toggle>("canMoveToggle").isOn = toggle;
-		player.Do("mouse down " + x + " " + y, "frames 1", "mouse move 730 450", "frames 1");
+		player.Start(typeof(TestAjaDeh)).Do("toggle " + (toggle ? "on" : "off"), "mouse down " + x + " " + y, "frames 1", "mouse move 730 450", "frames 1");
 
 		Assert.Equal(new Vector3(0, 0, 0), Plane.position);
 	}
