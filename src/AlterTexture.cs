@@ -8,7 +8,8 @@ public class AlterTexture{
 	#region Color Change
 	public static Texture2D ChangeTextureColor( Texture2D originalTexture, float deltaHue, float deltaSaturation, float deltaBrightness ) {
 		// Deltas are added in HSB space with hue as a fraction of a full turn, so a hue delta of
-		// 0.5 shifts it by 180 degrees. The results are not wrapped or clamped here.
+		// 0.5 shifts it by 180 degrees. MakeColor wraps the hue; saturation and brightness are not
+		// clamped.
 		Texture2D newTexture = new Texture2D( originalTexture.width, originalTexture.height, TextureFormat.RGBA32, false );
 		Color[] originalColors = originalTexture.GetPixels(0);
 		// This array is fetched only for its length, and every entry is overwritten below.
@@ -101,8 +102,9 @@ public class AlterTexture{
 
 	/// <summary>
 	/// Hue is a fraction of a full turn and the sector is i = floor(hue * 6). For example, hue 1/6
-	/// gives i = 1 and f = 0, which yields yellow at full saturation. Sector 0 and any sector
-	/// outside 1 to 5 fall to the last branch. Saturation 0 gives a gray at the brightness value.
+	/// gives i = 1 and f = 0, which yields yellow at full saturation. The sector wraps around the
+	/// turn, so hue 1.25 is taken as 0.25 and -0.25 as 0.75, and sector 0 takes the last branch.
+	/// Saturation 0 gives a gray at the brightness value.
 	/// </summary>
 	public static Color MakeColor(Vector4 hsba) {
 	    float red = hsba.z;
@@ -112,6 +114,7 @@ public class AlterTexture{
 	        float h = hsba.x * 360.0f / 60.0f;
 	        int i = Mathf.FloorToInt(h);
 	        float f = h - i;
+	        i = (i % 6 + 6) % 6;
 	        float p = hsba.z * (1.0f - hsba.y);
 	        float q = hsba.z * (1.0f - hsba.y * f);
 	        float t = hsba.z * (1.0f - hsba.y * (1.0f - f));

@@ -151,6 +151,7 @@ public class TestAjaDeh : MonoBehaviour
 		fotoThumb.Apply();
 		TextureScale.Point(fotoThumb, 512, 512);
 		img = fotoThumb.GetPixels();
+		Destroy(fotoThumb);
 		// This array comes from a 512 x 512 source and must match the size of targetTex.
 		targetTex.SetPixels(img);
 		targetTex.Apply();

@@ -778,20 +778,20 @@ public class UnityCam : MonoBehaviour
 	
 				//test string judul lagu yang mana akan berdasarkan pilihan user tentang pilihan lagu
 				if (indexDance == 1) {
-					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Tompi";
-					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Ramadhan Datang";
+					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Ramadhan Datang";
+					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Tompi";
 				}
 				if (indexDance == 2) {
-					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Cita Citata";
-					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Bersyukurlah";
+					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Bersyukurlah";
+					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Cita Citata";
 				}
 				if (indexDance == 3) {
-					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Snada";
-					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Jagalah Hati";
+					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Jagalah Hati";
+					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Snada";
 				}
 				if (indexDance == 4) {
-					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Opick";
-					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Assalamualaikum";
+					GameObject.Find ("Judul Lagu").GetComponent<Text>().text = "Assalamualaikum";
+					GameObject.Find ("Penyanyi").GetComponent<Text>().text = "Opick";
 				}
 				// The Facebook and Twitter buttons appear only after MyVideoFinishedUploading has
 				// reported success.
@@ -1219,6 +1219,11 @@ public class UnityCam : MonoBehaviour
 		Destroy (Panggung);
 		indexPenari = 0;
 		indexDance = 0;
+		// The next dance is a new recording: its share link and buttons wait for its own upload.
+		isShareYoutubeSuccess = false;
+		kamcordShareID = string.Empty;
+		FBBtnShare.SetActive (false);
+		TwitterBtnShare.SetActive (false);
 
 		DanceCam.transform.position = GameObject.Find ("PosDanceCam").transform.position;
 		DanceCam.animation.Stop ();
@@ -2366,6 +2371,7 @@ public class UnityCam : MonoBehaviour
 		TextureScale.Point(temp, 256, 256);
 		
 		fotoPixel = temp.GetPixels();
+		Destroy(temp);
 		// PhotoGallery picks the slot, 1 to 5, as set by SelPenari1 to SelPenari5. Slot 0 of the
 		// six-entry array is never written here. SetPixels with a whole array needs the texture to
 		// have exactly that many pixels, so each targetTex entry used here has to be 256 by 256.

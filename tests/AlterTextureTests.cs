@@ -24,10 +24,12 @@ public class AlterTextureTests
 	[Fact]
 	public void ChangeTextureColorShiftsHueSaturationAndBrightness()
 	{
-		Texture2D result = AlterTexture.ChangeTextureColor(Make(2, Red, new Color(0.5f, 0.25f, 0.25f, 0.5f)), 1 / 3f, -0.5f, -0.25f);
+		Texture2D result = AlterTexture.ChangeTextureColor(Make(3, Red, new Color(0.5f, 0.25f, 0.25f, 0.5f), new Color(1, 0, 0.5f, 1)), 1 / 3f, -0.5f, -0.25f);
 
 		Near(new Color(0.375f, 0.75f, 0.375f, 1), result.GetPixels()[0]);
 		Near(new Color(0.25f, 0.25f, 0.25f, 0.5f), result.GetPixels()[1]);
+		// Hue 11/12 shifted past the full turn wraps to 1/4.
+		Near(new Color(0.5625f, 0.75f, 0.375f, 1), result.GetPixels()[2]);
 	}
 
 	[Fact]

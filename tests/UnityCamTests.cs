@@ -240,8 +240,8 @@ public class UnityCamTests : IDisposable
 		Assert.NotNull(GameObject.Find("Star(Clone)"));
 		Assert.False(Kamcord.IsRecording());
 		Assert.True(Active("AnchorShare"));
-		Assert.Equal("Tompi", player.Text("Judul Lagu"));
-		Assert.Equal("Ramadhan Datang", player.Text("Penyanyi"));
+		Assert.Equal("Ramadhan Datang", player.Text("Judul Lagu"));
+		Assert.Equal("Tompi", player.Text("Penyanyi"));
 
 		player.Do("ShareSocial", "frames 1");
 		Assert.StartsWith("file://", player.Text("KamcordID"));
@@ -275,6 +275,11 @@ public class UnityCamTests : IDisposable
 		player.Do("ShareFB", "frames 2", "ShareTwitter");
 		Assert.Contains("Facebook feed: " + link + " | Joget Ketupat | Ayo rayakan ramadhan bersama yang tercinta | Kirim ucapan ramadhanmu", player.Output);
 		Assert.Contains("http://twitter.com/intent/tweet?text=Ayo kirim ucapan kepada teman-teman mu&url=" + link + "&hashtags=#JogetKetupat", player.Output);
+
+		// A second dance waits for its own upload: the first one's link and buttons are gone.
+		player.Do("ToOpening", "GotoSelchar", "Male", "Next", "Opor", "frames 800");
+		Assert.Equal("", player.Text("KamcordID"));
+		Assert.False(Active("FBBtnShare"));
 	}
 
 	[Fact]
