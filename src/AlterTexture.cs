@@ -157,41 +157,41 @@ public class AlterTexture{
 	/// 360 = 0.083, saturation 1 and brightness 1.
 	/// </summary>
 	public static Vector3 MakeHSB(Color c){
-		float num1 = Mathf.Min(c.r, Mathf.Min(c.g, c.b));
-		float num2 = Mathf.Max(c.r, Mathf.Max(c.g, c.b));
-		float num3 = num2 - num1;
+		float min = Mathf.Min(c.r, Mathf.Min(c.g, c.b));
+		float max = Mathf.Max(c.r, Mathf.Max(c.g, c.b));
+		float delta = max - min;
 		
 		float hue = 0.0f;
 		float saturation = 0.0f;
-		float brightness = num2;
+		float brightness = max;
 		
-		// A gray pixel always takes this branch, so num3 = 0 is caught before any division.
-		if (num2 == c.r){
+		// A gray pixel always takes this branch, so delta = 0 is caught before any division.
+		if (max == c.r){
 			if (c.g >= c.b){
-				if (num3 == 0.0f){
+				if (delta == 0.0f){
 					hue = 0.0f;
 				}
 				else{
-					hue = 60.0f * (c.g - c.b) / num3;
+					hue = 60.0f * (c.g - c.b) / delta;
 				}
 			}
 			else if (c.g < c.b){
-                hue = 60.0f * (c.g - c.b) / num3 + 360.0f;
+                hue = 60.0f * (c.g - c.b) / delta + 360.0f;
             }
 		}
-		else if (num2 == c.g){
-			hue = 60.0f * (c.b - c.r) / num3 + 120.0f;
+		else if (max == c.g){
+			hue = 60.0f * (c.b - c.r) / delta + 120.0f;
 		}
-		else if (num2 == c.b){
-			hue = 60.0f * (c.r - c.g) / num3 + 240.0f;
+		else if (max == c.b){
+			hue = 60.0f * (c.r - c.g) / delta + 240.0f;
 		}
 		
 		// Black has no saturation, and this check also avoids dividing by zero.
-		if (num2 == 0.0){
+		if (max == 0.0f){
 			saturation = 0.0f;
 		}
 		else{
-			saturation = 1.0f - num1 / num2;
+			saturation = 1.0f - min / max;
 		}
 
 		return new Vector3(hue / 360.0f, saturation, brightness);
@@ -201,37 +201,37 @@ public class AlterTexture{
 	/// Same conversion as MakeHSB, with alpha carried through in w.
 	/// </summary>
 	public static Vector4 MakeHSBA(Color c) {
-	    float num1 = Mathf.Min(c.r, Mathf.Min(c.g, c.b));
-	    float num2 = Mathf.Max(c.r, Mathf.Max(c.g, c.b));
-	    float num3 = num2 - num1;
+	    float min = Mathf.Min(c.r, Mathf.Min(c.g, c.b));
+	    float max = Mathf.Max(c.r, Mathf.Max(c.g, c.b));
+	    float delta = max - min;
 		float hue = 0.0f;
 		float saturation = 0.0f;
-		float brightness = num2;
-	    if (num2 == c.r) {
+		float brightness = max;
+	    if (max == c.r) {
 	        if (c.g >= c.b) {
-	            if (num3 == 0.0f) {
+	            if (delta == 0.0f) {
 	                hue = 0.0f;
 	            }
 	            else {
-	                hue = 60.0f * (c.g - c.b) / num3;
+	                hue = 60.0f * (c.g - c.b) / delta;
 	            }
 	        }
 	        else if (c.g < c.b) {
-	            hue = 60.0f * (c.g - c.b) / num3 + 360.0f;
+	            hue = 60.0f * (c.g - c.b) / delta + 360.0f;
 	        }
 	    }
-	    else if (num2 == c.g) {
-	        hue = 60.0f * (c.b - c.r) / num3 + 120.0f;
+	    else if (max == c.g) {
+	        hue = 60.0f * (c.b - c.r) / delta + 120.0f;
 	    }
-	    else if (num2 == c.b) {
-	        hue = 60.0f * (c.r - c.g) / num3 + 240.0f;
+	    else if (max == c.b) {
+	        hue = 60.0f * (c.r - c.g) / delta + 240.0f;
 	    }
-	    if ((double)num2 == 0.0) {
+	    if (max == 0.0f) {
 	        saturation = 0.0f;
 	    }
 	    else {
 
-			saturation = 1.0f - num1 / num2;
+			saturation = 1.0f - min / max;
 	    }
 	    return new Vector4(hue / 360.0f, saturation, brightness, c.a);
 	}
